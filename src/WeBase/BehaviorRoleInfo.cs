@@ -1,0 +1,42 @@
+using Abp.Domain.Entities.Auditing;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using WePlatform.Authorization.Users;
+
+namespace WePlatform.WeBase
+{
+    /// <summary>
+    /// 行为角色
+    /// </summary>
+    [Table("WeBase_BehaviorRoles")]
+    public class BehaviorRoleInfo : FullAuditedEntity<string, User>
+    {
+        /// <summary>
+        /// 名称长度
+        /// </summary>
+        public const int NameLength = 50;
+        /// <summary>
+        /// 描述长度
+        /// </summary>
+        public const int DescLength = 500;
+        /// <summary>
+        /// 备注长度
+        /// </summary>
+        public const int RemarkLength = 500;
+        /// <summary>
+        /// 角色名称
+        /// </summary>
+        [MaxLength(NameLength)]
+        public string RoleName { get; set; }
+        /// <summary>
+        /// 描述
+        /// </summary>
+        [MaxLength(DescLength)]
+        public string Description { get; set; }
+        /// <summary>
+        /// 备注
+        /// </summary>
+        [MaxLength(RemarkLength)]
+        public string Remark { get; set; }
+    }
+}
