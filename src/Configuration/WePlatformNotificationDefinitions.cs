@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Web.Mvc;
 using Abp.Authorization;
 using Abp.Localization;
@@ -75,10 +76,7 @@ namespace WePlatform.Configuration
                     displayName: L("Notification_" + name),
                     permissionDependency: new SimplePermissionDependency("Pages")
                 );
-                // NotificationDefinition is compared here by reference, and each entity is new, so
-                // this check never removes duplicates. A duplicate name in the list reaches
-                // context.Manager.Add twice.
-                if (!definitions.Contains(entity))
+                if (definitions.All(d => d.Name != entity.Name))
                 {
                     definitions.Add(entity);
                 }

@@ -1,6 +1,7 @@
 using System.ComponentModel.DataAnnotations;
 using Abp.AutoMapper;
 using AutoMapper;
+using AutoMapper.Configuration.Annotations;
 using WePlatform.BaseInfo;
 
 namespace WePlatform.CommonManager.AttachFiles
@@ -86,7 +87,7 @@ namespace WePlatform.CommonManager.AttachFiles
         /// <summary>
         /// 允许的文件扩展名，如：.scf，.tmp，；supportFile=sql，mmark，inq
         /// </summary>
-        [IgnoreMap]
+        [Ignore]
         public string AllowExt { get; set; }
     }
 }
