@@ -45,7 +45,7 @@ namespace WePlatform.Example
             var count = 1;
             DataLibType type = default;
             var valid = command == "settings" || command == "notifications" || command == "caches"
-                        || command == "nextid" && args.Length <= 3 && args.Length >= 2 && Enum.TryParse(args[1], out type)
+                        || command == "nextid" && args.Length <= 3 && args.Length >= 2 && Enum.TryParse(args[1], out type) && Enum.IsDefined(type)
                                                && (args.Length == 2 || int.TryParse(args[2], out count))
                         || command == "upload" && args.Length >= 5;
             if (!valid)
