@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using WePlatform.BaseInfo;
 using WePlatform.CommonManager.AppGuids;
@@ -25,6 +27,24 @@ namespace WePlatform.Tests
             var second = appGuidManager.GetNextRecordId(DataLibType.EngineModel);
             Assert.Matches("^JY1013[0-9]{9}$", first);
             Assert.Equal(long.Parse(first.Substring(6)) + 1, long.Parse(second.Substring(6)));
+        }
+
+        [Fact]
+        public void ConcurrentRequestsNeverGetTheSameId()
+        {
+            var ids = new ConcurrentBag<int>();
+            var start = new Barrier(2);
+            var threads = Enumerable.Range(0, 2).Select(t => new Thread(() =>
+            {
+                start.SignalAndWait();
+                for (var i = 0; i < 100000; i++)
+                {
+                    ids.Add(RecordIdManager.GetNextRecordId(AppGuidType.DataLib));
+                }
+            })).ToList();
+            threads.ForEach(t => t.Start());
+            threads.ForEach(t => t.Join());
+            Assert.Equal(200000, ids.Distinct().Count());
         }
 
         [Fact]

@@ -69,6 +69,7 @@ namespace WePlatform.CommonManager.AppGuids
 
         private static readonly decimal Interval;
         private static bool HasChanged;
+        private static readonly object SyncRoot = new object();
         
         /// <summary>
         /// Record索引字典
@@ -82,11 +83,14 @@ namespace WePlatform.CommonManager.AppGuids
         /// <returns>下一个值</returns>
         public static int GetNextRecordId(AppGuidType type)
         {
-            HasChanged = true;
-            RecordId retVal;
-            if (RecordIddDictionary.TryGetValue(type,out retVal))
+            lock (SyncRoot)
             {
-                return retVal.GetNextId();
+                HasChanged = true;
+                RecordId retVal;
+                if (RecordIddDictionary.TryGetValue(type,out retVal))
+                {
+                    return retVal.GetNextId();
+                }
             }
             throw new UserFriendlyException("获取下一记录ID失败！");
         }
@@ -161,10 +165,14 @@ namespace WePlatform.CommonManager.AppGuids
             if (!HasChanged) return;
             if (RecordIddDictionary==null)return;
             string items = null;
-            foreach (var idType in RecordIddDictionary)
+            lock (SyncRoot)
             {
-                var item = idType.Value;
-                items += $"<Guid type=\"{item.IdType}\" step=\"{item.Step}\" last-id=\"{item.LastId}\" last-date=\"{item.LastDate}\"></Guid>";
+                foreach (var idType in RecordIddDictionary)
+                {
+                    var item = idType.Value;
+                    items += $"<Guid type=\"{item.IdType}\" step=\"{item.Step}\" last-id=\"{item.LastId}\" last-date=\"{item.LastDate}\"></Guid>";
+                }
+                HasChanged = false;
             }
             items = "<Guids>" + items + "</Guids>";
             try
@@ -174,9 +182,9 @@ namespace WePlatform.CommonManager.AppGuids
             }
             catch (Exception ex)
             {
+                HasChanged = true;
                 LogHelper.LogError(typeof(RecordIdManager), ex);
             }
-            HasChanged = false;
         }
     }
 }
