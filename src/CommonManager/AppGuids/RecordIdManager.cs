@@ -18,7 +18,7 @@ namespace WePlatform.CommonManager.AppGuids
     public class RecordId
     {
         /// <summary>
-        /// RecoredID类型
+        /// RecordId类型
         /// </summary>
         public AppGuidType IdType { get; set; }
 
@@ -74,7 +74,7 @@ namespace WePlatform.CommonManager.AppGuids
         /// <summary>
         /// Record索引字典
         /// </summary>
-        private static ConcurrentDictionary<AppGuidType, RecordId> RecordIddDictionary { get; set; }
+        private static ConcurrentDictionary<AppGuidType, RecordId> RecordIdDictionary { get; set; }
 
         /// <summary>
         /// 获取下一个值（会对数据文件进行修改）
@@ -87,7 +87,7 @@ namespace WePlatform.CommonManager.AppGuids
             {
                 HasChanged = true;
                 RecordId retVal;
-                if (RecordIddDictionary.TryGetValue(type,out retVal))
+                if (RecordIdDictionary.TryGetValue(type,out retVal))
                 {
                     return retVal.GetNextId();
                 }
@@ -101,7 +101,7 @@ namespace WePlatform.CommonManager.AppGuids
         public static void LoadDictionary()
         {
             if (!File.Exists(FileName)) throw new Exception("未查询到Guid文件，请检查配置！");
-            RecordIddDictionary = new ConcurrentDictionary<AppGuidType, RecordId>();
+            RecordIdDictionary = new ConcurrentDictionary<AppGuidType, RecordId>();
             var doc = new XmlDocument();
             try
             {
@@ -118,9 +118,9 @@ namespace WePlatform.CommonManager.AppGuids
                             LastId = (item.Attributes?["last-id"] != null ? item.Attributes["last-id"].Value : "").ValI(),
                             LastDate = (item.Attributes?["last-date"] != null ? item.Attributes["last-date"].Value : "").StrToDt()
                         };
-                        if (!RecordIddDictionary.ContainsKey(idType.IdType))
+                        if (!RecordIdDictionary.ContainsKey(idType.IdType))
                         {
-                            RecordIddDictionary.TryAdd(idType.IdType, idType);
+                            RecordIdDictionary.TryAdd(idType.IdType, idType);
                         }
                     }
                 }
@@ -163,11 +163,11 @@ namespace WePlatform.CommonManager.AppGuids
         private static void Save(object source, ElapsedEventArgs ev)
         {
             if (!HasChanged) return;
-            if (RecordIddDictionary==null)return;
+            if (RecordIdDictionary==null)return;
             string items = null;
             lock (SyncRoot)
             {
-                foreach (var idType in RecordIddDictionary)
+                foreach (var idType in RecordIdDictionary)
                 {
                     var item = idType.Value;
                     items += $"<Guid type=\"{item.IdType}\" step=\"{item.Step}\" last-id=\"{item.LastId}\" last-date=\"{item.LastDate}\"></Guid>";
