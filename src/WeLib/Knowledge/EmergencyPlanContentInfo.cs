@@ -33,7 +33,7 @@ namespace WePlatform.WeLib.Knowledge
         /// 预案信息
         /// </summary>
         [ForeignKey(nameof(PlanNo))]
-        public virtual EmergencyPlanInfo PlanInfoInfo { get; set; }
+        public virtual EmergencyPlanInfo PlanInfo { get; set; }
         /// <summary>
         /// 预案内容
         /// </summary>

@@ -31,6 +31,6 @@ namespace WePlatform.WeLib.Knowledge
         /// 预案信息
         /// </summary>
         [ForeignKey(nameof(PlanNo))]
-        public virtual EmergencyPlanInfo PlanInfoInfo { get; set; }
+        public virtual EmergencyPlanInfo PlanInfo { get; set; }
     }
 }
