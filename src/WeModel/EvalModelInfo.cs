@@ -60,7 +60,7 @@ namespace WePlatform.WeModel
         /// <summary>
         /// 评估目标编号
         /// </summary>
-        [MaxLength(128)]
+        [MaxLength(NoLength)]
         public string EvalTargetNo { get; set; }
         /// <summary>
         /// 评估目标信息
