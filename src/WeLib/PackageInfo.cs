@@ -28,11 +28,11 @@ namespace WePlatform.WeLib
         /// <summary>
         /// 流信息长度
         /// </summary>
-        public const int FlowInfoLength = 2147483647;
+        public const int FlowInfoLength = int.MaxValue;
         /// <summary>
         /// 内容信息长度
         /// </summary>
-        public const int ContentInfoLength = 2147483647;
+        public const int ContentInfoLength = int.MaxValue;
         /// <summary>
         /// 变量长度
         /// </summary>
@@ -48,7 +48,7 @@ namespace WePlatform.WeLib
         /// <summary>
         /// 备注长度
         /// </summary>
-        public const int RemarkLength = 2147483647;
+        public const int RemarkLength = int.MaxValue;
         /// <summary>
         /// 案例名称
         /// </summary>

@@ -14,7 +14,7 @@ namespace WePlatform.WeLib
         /// <summary>
         /// 最大长度
         /// </summary>
-        public const int MaxLength = 2147483647;
+        public const int MaxLength = int.MaxValue;
         /// <summary>
         /// 套件编号
         /// </summary>

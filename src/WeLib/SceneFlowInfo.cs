@@ -19,7 +19,7 @@ namespace WePlatform.WeLib
         /// <summary>
         /// 内容信息长度
         /// </summary>
-        public const int ContentInfoLength = 2147483647;
+        public const int ContentInfoLength = int.MaxValue;
         /// <summary>
         /// 变量长度
         /// </summary>

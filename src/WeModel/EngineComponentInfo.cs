@@ -26,7 +26,7 @@ namespace WePlatform.WeModel
         /// <summary>
         /// 脚本长度
         /// </summary>
-        public const int ScriptLength = 2147483647;
+        public const int ScriptLength = int.MaxValue;
         /// <summary>
         /// 类名长度
         /// </summary>

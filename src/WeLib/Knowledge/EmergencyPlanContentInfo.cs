@@ -15,7 +15,7 @@ namespace WePlatform.WeLib.Knowledge
         /// <summary>
         /// 预案内容长度
         /// </summary>
-        public const int PlanContentLength = 2147483647;
+        public const int PlanContentLength = int.MaxValue;
         /// <summary>
         /// 关键词长度
         /// </summary>
