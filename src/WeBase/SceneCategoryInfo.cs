@@ -60,8 +60,7 @@ namespace WePlatform.WeBase
             // "0,A,B" gives 2. A null CategoryPath throws here, and an empty path gives 0.
             get
             {
-                string[] pathSplits = CategoryPath.Split(',');
-                return pathSplits.Length - 1;
+                return CategoryPath.Split(',').Length - 1;
             }
         }
 

@@ -67,8 +67,7 @@ namespace WePlatform.CommonManager.AppGuids
             {
                 throw new UserFriendlyException("获取RecordId失败");
             }
-            var strId = GetIdPrefix() + (EnumHelper.ToInt(type)).LeftPad(3, "0") + id.LeftPad(9, "0");
-            return strId;
+            return GetIdPrefix() + EnumHelper.ToInt(type).LeftPad(3, "0") + id.LeftPad(9, "0");
         }
 
         private string GetIdPrefix()
