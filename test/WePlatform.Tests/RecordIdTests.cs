@@ -50,6 +50,9 @@ namespace WePlatform.Tests
         [Fact]
         public void CounterIsReadFromTheFileAndWrittenBackByTheTimer()
         {
+            // Ids taken by an earlier test are saved within one timer interval (0.3 s here); wait
+            // for that save, so it cannot write the file while this test reads or replaces it.
+            Thread.Sleep(1000);
             var file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "Guids.iwbx");
             var original = File.ReadAllText(file);
             try
