@@ -111,16 +111,16 @@ namespace WePlatform.CommonManager.AppGuids
                 {
                     foreach (XmlNode item in root.ChildNodes)
                     {
-                        var idType = new RecordId
+                        var recordId = new RecordId
                         {
                             IdType = (item.Attributes?["type"] != null ? item.Attributes["type"].Value : "").GetEnumByName<AppGuidType>(),
                             Step = (item.Attributes?["step"] != null ? item.Attributes["step"].Value : "").ValI(),
                             LastId = (item.Attributes?["last-id"] != null ? item.Attributes["last-id"].Value : "").ValI(),
                             LastDate = (item.Attributes?["last-date"] != null ? item.Attributes["last-date"].Value : "").StrToDt()
                         };
-                        if (!RecordIdDictionary.ContainsKey(idType.IdType))
+                        if (!RecordIdDictionary.ContainsKey(recordId.IdType))
                         {
-                            RecordIdDictionary.TryAdd(idType.IdType, idType);
+                            RecordIdDictionary.TryAdd(recordId.IdType, recordId);
                         }
                     }
                 }
